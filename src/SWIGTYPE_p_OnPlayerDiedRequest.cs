@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gamenetworking {
+
+/// <summary>
+/// Opaque handle to a native request; it never frees the pointer it wraps.
+/// </summary>
+public class SWIGTYPE_p_OnPlayerDiedRequest {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_OnPlayerDiedRequest(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_OnPlayerDiedRequest() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  /// <summary>
+  /// A null wrapper maps to a zero pointer for native calls.
+  /// </summary>
+  internal static HandleRef getCPtr(SWIGTYPE_p_OnPlayerDiedRequest obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  internal static HandleRef swigRelease(SWIGTYPE_p_OnPlayerDiedRequest obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+}
+
+}
