@@ -13,16 +13,16 @@ namespace Gamenetworking.Tests;
 sealed class Arena : IDisposable
 {
     public readonly int Port;
-    public readonly SWIGTYPE_p_WarlockArenaServer Server;
+    SWIGTYPE_p_WarlockArenaServer server;
     readonly List<WarlockArenaClient> clients = new();
 
     public Arena()
     {
         gamenetworking.InitializeEnet();
         using (var socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            Port = ((IPEndPoint)socket.Client.LocalEndPoint!).Port;
-        Server = gamenetworking.CreateServer(Port, 0.02f, 0.05f);
-        Assert.NotNull(Server);
+            Port = ((IPEndPoint)socket.Client.LocalEndPoint).Port;
+        server = gamenetworking.CreateServer(Port, 0.02f, 0.05f);
+        Assert.NotNull(server);
     }
 
     /// <summary>A client, not waited on.</summary>
@@ -58,9 +58,15 @@ sealed class Arena : IDisposable
         return condition(state);
     });
 
+    public void DestroyServer()
+    {
+        if (server != null) gamenetworking.DestroyServer(server);
+        server = null;
+    }
+
     public void Dispose()
     {
         foreach (var client in clients) gamenetworking.DestroyClient(client);
-        gamenetworking.DestroyServer(Server);
+        DestroyServer();
     }
 }
