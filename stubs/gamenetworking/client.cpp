@@ -65,7 +65,7 @@ void WarlockArenaClient::Receive(const NetMessage& message) {
     playerId = first;
     connected = 1;
   } else if (type == MESSAGE_PULSE) {
-    static thread_local GameState state;
+    GameState state;
     r(first);
     r(state);
     if (!r.ok) return;

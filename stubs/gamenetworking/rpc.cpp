@@ -92,12 +92,13 @@ static Registrations<OnRoundFinishedFn> onRoundFinished;
 
 void DispatchEvent(uint8_t type, int first, int second) {
   std::lock_guard<std::recursive_mutex> lock(eventsMutex);
+  // By index, so that a callback may register or clear while the others are called.
   if (type == MESSAGE_PLAYER_DIED) {
-    for (auto [data, fn] : Registrations<OnPlayerDiedFn>(onPlayerDied)) fn(data, first);
+    for (size_t i = 0; i < onPlayerDied.size(); i++) onPlayerDied[i].second(onPlayerDied[i].first, first);
   } else if (type == MESSAGE_ROUND_BEGIN) {
-    for (auto [data, fn] : Registrations<OnRoundBeginFn>(onRoundBegin)) fn(data, first);
+    for (size_t i = 0; i < onRoundBegin.size(); i++) onRoundBegin[i].second(onRoundBegin[i].first, first);
   } else if (type == MESSAGE_ROUND_FINISHED) {
-    for (auto [data, fn] : Registrations<OnRoundFinishedFn>(onRoundFinished)) fn(data, first, second);
+    for (size_t i = 0; i < onRoundFinished.size(); i++) onRoundFinished[i].second(onRoundFinished[i].first, first, second);
   }
 }
 
