@@ -123,12 +123,6 @@ bool WarlockArenaClient::CastDig() { return Cast(SPELL_DIG, Vector2{}, -1, nullp
 
 // The C# entry points of the client.
 
-static bool IsNull(const void* reference, const char* paramName) {
-  if (reference) return false;
-  SetPendingArgumentNullException(paramName, "null reference");
-  return true;
-}
-
 EXPORT void CSharp_Gamenetworking_InitializeEnet() { enet_initialize(); }
 
 EXPORT WarlockArenaClient* CSharp_Gamenetworking_CreateClient(const char* ip, int port, uint32_t connectToken) {

@@ -15,6 +15,9 @@
 // Sets the pending ArgumentNullException that the C# wrapper rethrows after the call.
 void SetPendingArgumentNullException(const char* paramName, const char* message);
 
+// True, with the exception pending, when a reference argument is null.
+bool IsNull(const void* reference, const char* paramName);
+
 const uint32_t MAX_PLAYER_COUNT = 8;
 const uint32_t MAX_FIREBALL_COUNT = 32;
 const uint32_t MAX_MAGIC_MISSILE_COUNT = 32;

@@ -16,6 +16,12 @@ void SetPendingArgumentNullException(const char* paramName, const char* message)
   if (argumentNullExceptionCallback) argumentNullExceptionCallback(message, paramName);
 }
 
+bool IsNull(const void* reference, const char* paramName) {
+  if (reference) return false;
+  SetPendingArgumentNullException(paramName, "null reference");
+  return true;
+}
+
 float Vector2::length() const { return std::sqrt(lengthSquared()); }
 
 float Vector2::lengthSquared() const { return x * x + y * y; }
@@ -36,10 +42,7 @@ EXPORT Vector2* CSharp_Gamenetworking_Vector2_normalized(Vector2* self) {
 }
 
 EXPORT float CSharp_Gamenetworking_Vector2_distance(Vector2* self, Vector2* other) {
-  if (!other) {
-    SetPendingArgumentNullException("other", "Vector2 const & is null");
-    return 0;
-  }
+  if (IsNull(other, "other")) return 0;
   return self ? self->distance(*other) : 0;
 }
 

@@ -2,45 +2,28 @@
 // as the C# functions of gamenetworking.cs reach them.
 #include "gamenetworking.h"
 
-static const char* const nullReference = "null reference";
-
 #define PRIMITIVE(T) \
   EXPORT uint8_t* CSharp_Gamenetworking_Serialize_##T(uint8_t* buffer, T value) { return Serialize(buffer, value); } \
   EXPORT uint8_t* CSharp_Gamenetworking_Deserialize_##T(uint8_t* buffer, T* value) { \
-    if (!value) { \
-      SetPendingArgumentNullException("value", nullReference); \
-      return nullptr; \
-    } \
+    if (IsNull(value, "value")) return nullptr; \
     return Deserialize(buffer, *value); \
   }
 
 #define RECORD(T, N) \
   EXPORT uint8_t* CSharp_Gamenetworking_Serialize_##T(uint8_t* buffer, T* owner) { \
-    if (!owner) { \
-      SetPendingArgumentNullException("owner", nullReference); \
-      return nullptr; \
-    } \
+    if (IsNull(owner, "owner")) return nullptr; \
     return Serialize(buffer, *owner); \
   } \
   EXPORT uint8_t* CSharp_Gamenetworking_Deserialize_##T(uint8_t* buffer, T* owner) { \
-    if (!owner) { \
-      SetPendingArgumentNullException("owner", nullReference); \
-      return nullptr; \
-    } \
+    if (IsNull(owner, "owner")) return nullptr; \
     return Deserialize(buffer, *owner); \
   } \
   EXPORT unsigned int CSharp_Gamenetworking_TryDeserialize_##T(uint8_t* data, uint32_t size, T* out) { \
-    if (!out) { \
-      SetPendingArgumentNullException("out_", nullReference); \
-      return 0; \
-    } \
+    if (IsNull(out, "out_")) return 0; \
     return TryDeserialize(data, size, *out); \
   } \
   EXPORT uint32_t CSharp_Gamenetworking_SerializedSizeOfValue__SWIG_##N(T* owner) { \
-    if (!owner) { \
-      SetPendingArgumentNullException("owner", nullReference); \
-      return 0; \
-    } \
+    if (IsNull(owner, "owner")) return 0; \
     return SerializedSizeOfValue(*owner); \
   }
 

@@ -56,13 +56,13 @@ struct WarlockArenaServer {
         if (event.type == ENET_EVENT_TYPE_CONNECT) {
           Connect(event.peer);
         } else if (event.type == ENET_EVENT_TYPE_DISCONNECT) {
-          int id = static_cast<int>(reinterpret_cast<intptr_t>(event.peer->data)) - 1;
+          int id = PlayerId(event.peer);
           if (id >= 0) {
             state.players[id].connected = 0;
             peers[id] = nullptr;
           }
         } else if (event.type == ENET_EVENT_TYPE_RECEIVE) {
-          int id = static_cast<int>(reinterpret_cast<intptr_t>(event.peer->data)) - 1;
+          int id = PlayerId(event.peer);
           if (id >= 0) Receive(id, event.packet);
           enet_packet_destroy(event.packet);
         }
@@ -75,6 +75,9 @@ struct WarlockArenaServer {
       }
     }
   }
+
+  // The id that Connect stored in the peer, -1 for a peer without one.
+  static int PlayerId(ENetPeer* peer) { return static_cast<int>(reinterpret_cast<intptr_t>(peer->data)) - 1; }
 
   void Broadcast(const NetMessage& message) {
     for (ENetPeer* peer : peers) {
