@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using System.Threading;
 using AOT;
@@ -8,7 +9,7 @@ namespace Gamenetworking
     /// <summary>
     /// Managed wrapper around the SWIG <c>RPCResponseCallback</c> struct.
     ///
-    /// <para>Constructing the wrapper allocates the native struct and pins
+    /// <para>Constructing the wrapper allocates the native struct and registers
     /// a box holding the managed handlers. <see cref="Dispose"/> releases
     /// both the managed box *and* the native struct.</para>
     ///
@@ -34,6 +35,14 @@ namespace Gamenetworking
         /// holds the pointers taken from them.
         /// </summary>
         private static readonly NativeOnTimeout TimeoutThunk   = OnTimeoutThunk;
+
+        /// <summary>
+        /// The live boxes by the id that native code passes back as its user data. Ids are never
+        /// reused, so a callback fired after Dispose finds no box, not another wrapper's.
+        /// </summary>
+        private static readonly ConcurrentDictionary<IntPtr, HandlerBox> LiveBoxes =
+            new ConcurrentDictionary<IntPtr, HandlerBox>();
+        private static long _lastBoxId;
 
         /// <summary>
         /// Ref-count-free home for the user's objects. Carries the
@@ -73,7 +82,7 @@ namespace Gamenetworking
         [MonoPInvokeCallback(typeof(NativeOnResponse))]
         private static void OnResponseThunk(IntPtr data, int requestId, IntPtr bytes)
         {
-            // A zero or freed handle comes back as null, so a late callback returns without
+            // A zero or released id comes back as null, so a late callback returns without
             // touching any handler.
             var box = Unbox(data);
             // Volatile read pairs with the volatile write in Dispose, so a callback on another
@@ -93,31 +102,19 @@ namespace Gamenetworking
 
         private static HandlerBox? Unbox(IntPtr data)
         {
-            // Zero means no box was ever attached; FromIntPtr is not called on it.
+            // Zero means no box was ever attached; an id that Dispose released, which the engine
+            // may still fire with, is no longer found.
             if (data == IntPtr.Zero) return null;
-            try
-            {
-                // Throws InvalidOperationException when the handle was already freed; the catch
-                // maps that to null.
-                var handle = GCHandle.FromIntPtr(data);
-                return handle.Target as HandlerBox;
-            }
-            catch (InvalidOperationException)
-            {
-                // Handle already freed — can happen if the engine
-                // fires after we've been disposed.
-                return null;
-            }
+            return LiveBoxes.TryGetValue(data, out var box) ? box : null;
         }
 
         // --- Instance state ---
 
         private HandlerBox? _box;
         /// <summary>
-        /// Normal (not pinned) handle; it keeps the box alive and gives native code a stable IntPtr
-        /// to pass back.
+        /// Key of the box in LiveBoxes, which keeps the box alive; native code passes it back.
         /// </summary>
-        private GCHandle    _boxPin;
+        private IntPtr      _boxId;
         /// <summary>
         /// True only between a successful create and the first delete, so the native struct is
         /// deleted at most once.
@@ -155,9 +152,10 @@ namespace Gamenetworking
             // Checked before any allocation, so a null handler leaks no handle.
             if (onResponse is null) throw new ArgumentNullException(nameof(onResponse));
             _box = new HandlerBox { OnResponse = onResponse, OnTimeout = onTimeout };
-            // The handle must exist before the native call, which receives its IntPtr as the user
-            // data.
-            _boxPin = GCHandle.Alloc(_box);
+            // The box must be registered before the native call, which receives its id as the
+            // user data.
+            _boxId = new IntPtr(Interlocked.Increment(ref _lastBoxId));
+            LiveBoxes[_boxId] = _box;
 
             // Both pointers come from static delegates, so they stay valid after this wrapper is
             // gone.
@@ -167,10 +165,10 @@ namespace Gamenetworking
                 ? IntPtr.Zero
                 : Marshal.GetFunctionPointerForDelegate(TimeoutThunk);
 
-            // If this call throws, _nativeOwned stays false and the handle stays allocated until
-            // Dispose or the finalizer frees it.
+            // If this call throws, _nativeOwned stays false and the box stays registered until
+            // Dispose or the finalizer releases it.
             _native = gamenetworking.CreateRPCResponseCallback(
-                GCHandle.ToIntPtr(_boxPin), onRespPtr, onTimeoutPtr, lifetimeMs);
+                _boxId, onRespPtr, onTimeoutPtr, lifetimeMs);
             _nativeOwned = true;
         }
 
@@ -187,14 +185,13 @@ namespace Gamenetworking
                 _nativeOwned = false;
             }
 
-            if (_boxPin.IsAllocated)
+            if (_box != null)
             {
-                // Set before Free so a callback already holding the box sees the release and skips
-                // its handler.
-                if (_box != null) Volatile.Write(ref _box.Released, 1);
-                // After this, a stale IntPtr from native code makes FromIntPtr throw, which Unbox
-                // catches.
-                _boxPin.Free();
+                // Set before the removal so a callback already holding the box sees the release
+                // and skips its handler.
+                Volatile.Write(ref _box.Released, 1);
+                // After this, a stale id from native code finds no box in Unbox.
+                LiveBoxes.TryRemove(_boxId, out _);
                 _box = null;
             }
 

@@ -15,6 +15,9 @@ public class RpcAndEventTests
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     delegate void RoundFinishedEvent(IntPtr data, int roundNumber, int winnerPlayerId);
 
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    delegate void ResponseFn(IntPtr data, int requestId, IntPtr bytes);
+
     static Vector2 Aim(int from, int at)
     {
         using var s = gamenetworking.CreateGameStateSnapshot();
@@ -51,6 +54,15 @@ public class RpcAndEventTests
         disposed.Dispose();
         Thread.Sleep(300);
         Assert.Equal((0, 2, 1), (late, responses.Count, timeouts.Count));
+
+        // A response the engine still fires after Dispose reaches no newer callback's handler.
+        var stale = new RpcResponseCallback((id, bytes) => late++);
+        var fields = new IntPtr[2];
+        Marshal.Copy(SWIGTYPE_p_RPCResponseCallback.getCPtr(stale.Native).Handle, fields, 0, 2);
+        stale.Dispose();
+        using (new RpcResponseCallback((id, bytes) => late++))
+            Marshal.GetDelegateForFunctionPointer(fields[1], typeof(ResponseFn)).DynamicInvoke(fields[0], 4, IntPtr.Zero);
+        Assert.Equal(0, late);
 
         Assert.Throws<ArgumentNullException>(() => caster.CastDig(null));
         Assert.Throws<ArgumentNullException>(() => new RpcResponseCallback(null));
