@@ -3,11 +3,11 @@ using System.Runtime.InteropServices;
 
 namespace Gamenetworking {
 
-			/// <summary>
-			/// Wraps a native vector; when swigCMemOwn is set, disposal or finalization deletes the
-			/// native object exactly once.
-			/// </summary>
-			public class Vector2 : IDisposable {
+/// <summary>
+/// Wraps a native vector; when swigCMemOwn is set, disposal or finalization deletes the
+/// native object exactly once.
+/// </summary>
+public class Vector2 : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
@@ -104,5 +104,7 @@ namespace Gamenetworking {
   }
 
   public Vector2() : this(gamenetworkingPINVOKE.new_Vector2(), true) {
-  }	}
+  }
+
+}
 }

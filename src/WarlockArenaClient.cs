@@ -3,11 +3,11 @@ using System.Runtime.InteropServices;
 
 namespace Gamenetworking {
 
-			/// <summary>
-			/// Owning wrapper over a native client. Dispose and the finalizer both end in the same
-			/// guarded delete, so the native client is freed at most once.
-			/// </summary>
-			public class WarlockArenaClient : IDisposable {
+/// <summary>
+/// Owning wrapper over a native client. Dispose and the finalizer both end in the same
+/// guarded delete, so the native client is freed at most once.
+/// </summary>
+public class WarlockArenaClient : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
