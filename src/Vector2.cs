@@ -63,8 +63,7 @@ public class Vector2 : IDisposable {
       gamenetworkingPINVOKE.Vector2_x_set(swigCPtr, value);
     } 
     get {
-      float ret = gamenetworkingPINVOKE.Vector2_x_get(swigCPtr);
-      return ret;
+      return gamenetworkingPINVOKE.Vector2_x_get(swigCPtr);
     } 
   }
 
@@ -73,27 +72,23 @@ public class Vector2 : IDisposable {
       gamenetworkingPINVOKE.Vector2_y_set(swigCPtr, value);
     } 
     get {
-      float ret = gamenetworkingPINVOKE.Vector2_y_get(swigCPtr);
-      return ret;
+      return gamenetworkingPINVOKE.Vector2_y_get(swigCPtr);
     } 
   }
 
   public float length() {
-    float ret = gamenetworkingPINVOKE.Vector2_length(swigCPtr);
-    return ret;
+    return gamenetworkingPINVOKE.Vector2_length(swigCPtr);
   }
 
   public float lengthSquared() {
-    float ret = gamenetworkingPINVOKE.Vector2_lengthSquared(swigCPtr);
-    return ret;
+    return gamenetworkingPINVOKE.Vector2_lengthSquared(swigCPtr);
   }
 
   /// <summary>
   /// Returns a new owning wrapper; dispose it to free its native vector.
   /// </summary>
   public Vector2 normalized() {
-    Vector2 ret = new Vector2(gamenetworkingPINVOKE.Vector2_normalized(swigCPtr), true);
-    return ret;
+    return new Vector2(gamenetworkingPINVOKE.Vector2_normalized(swigCPtr), true);
   }
 
   public float distance(Vector2 other) {

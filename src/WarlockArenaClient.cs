@@ -113,8 +113,7 @@ public class WarlockArenaClient : IDisposable {
   }
 
   public bool CastMagicMissile(int trackingPlayerId) {
-    bool ret = gamenetworkingPINVOKE.WarlockArenaClient_CastMagicMissile__SWIG_1(swigCPtr, trackingPlayerId);
-    return ret;
+    return gamenetworkingPINVOKE.WarlockArenaClient_CastMagicMissile__SWIG_1(swigCPtr, trackingPlayerId);
   }
 
   public bool CastDig(SWIGTYPE_p_RPCResponseCallback responseCallback) {
@@ -124,13 +123,11 @@ public class WarlockArenaClient : IDisposable {
   }
 
   public bool CastDig() {
-    bool ret = gamenetworkingPINVOKE.WarlockArenaClient_CastDig__SWIG_1(swigCPtr);
-    return ret;
+    return gamenetworkingPINVOKE.WarlockArenaClient_CastDig__SWIG_1(swigCPtr);
   }
 
   public int Move(float horizontal, float vertical) {
-    int ret = gamenetworkingPINVOKE.WarlockArenaClient_Move(swigCPtr, horizontal, vertical);
-    return ret;
+    return gamenetworkingPINVOKE.WarlockArenaClient_Move(swigCPtr, horizontal, vertical);
   }
 }
 }
