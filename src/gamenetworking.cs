@@ -243,15 +243,15 @@ public class gamenetworking {
   /// The pending exception check runs after the result is wrapped. A native side error therefore
   /// surfaces as a managed exception, and the pointer built just before it is discarded.
   /// </summary>
-  public static SWIGTYPE_p_unsigned_char Serialize_Vector2(SWIGTYPE_p_unsigned_char buffer, Vector2 owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Vector2(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Vector2.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_Vector2(SWIGTYPE_p_unsigned_char buffer, Vector2 value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Vector2(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Vector2.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_Vector2(SWIGTYPE_p_unsigned_char buffer, Vector2 owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Vector2(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Vector2.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_Vector2(SWIGTYPE_p_unsigned_char buffer, Vector2 value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Vector2(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Vector2.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -273,21 +273,21 @@ public class gamenetworking {
   /// time. Each overload maps to a different native entry point, SerializedSizeOfValue__SWIG_0
   /// through __SWIG_5.
   /// </summary>
-  public static uint SerializedSizeOfValue(Vector2 owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_0(Vector2.getCPtr(owner));
+  public static uint SerializedSizeOfValue(Vector2 value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_0(Vector2.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Serialize_Explosion(SWIGTYPE_p_unsigned_char buffer, Explosion owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Explosion(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Explosion.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_Explosion(SWIGTYPE_p_unsigned_char buffer, Explosion value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Explosion(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Explosion.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_Explosion(SWIGTYPE_p_unsigned_char buffer, Explosion owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Explosion(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Explosion.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_Explosion(SWIGTYPE_p_unsigned_char buffer, Explosion value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Explosion(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Explosion.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -299,21 +299,21 @@ public class gamenetworking {
     return ret;
   }
 
-  public static uint SerializedSizeOfValue(Explosion owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_1(Explosion.getCPtr(owner));
+  public static uint SerializedSizeOfValue(Explosion value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_1(Explosion.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Serialize_Fireball(SWIGTYPE_p_unsigned_char buffer, Fireball owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Fireball(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Fireball.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_Fireball(SWIGTYPE_p_unsigned_char buffer, Fireball value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Fireball(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Fireball.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_Fireball(SWIGTYPE_p_unsigned_char buffer, Fireball owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Fireball(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Fireball.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_Fireball(SWIGTYPE_p_unsigned_char buffer, Fireball value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Fireball(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Fireball.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -325,8 +325,8 @@ public class gamenetworking {
     return ret;
   }
 
-  public static uint SerializedSizeOfValue(Fireball owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_2(Fireball.getCPtr(owner));
+  public static uint SerializedSizeOfValue(Fireball value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_2(Fireball.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -359,15 +359,15 @@ public class gamenetworking {
     } 
   }
 
-  public static SWIGTYPE_p_unsigned_char Serialize_GameState(SWIGTYPE_p_unsigned_char buffer, GameState owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_GameState(SWIGTYPE_p_unsigned_char.getCPtr(buffer), GameState.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_GameState(SWIGTYPE_p_unsigned_char buffer, GameState value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_GameState(SWIGTYPE_p_unsigned_char.getCPtr(buffer), GameState.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_GameState(SWIGTYPE_p_unsigned_char buffer, GameState owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_GameState(SWIGTYPE_p_unsigned_char.getCPtr(buffer), GameState.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_GameState(SWIGTYPE_p_unsigned_char buffer, GameState value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_GameState(SWIGTYPE_p_unsigned_char.getCPtr(buffer), GameState.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -383,21 +383,21 @@ public class gamenetworking {
     return ret;
   }
 
-  public static uint SerializedSizeOfValue(GameState owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_3(GameState.getCPtr(owner));
+  public static uint SerializedSizeOfValue(GameState value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_3(GameState.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Serialize_MagicMissile(SWIGTYPE_p_unsigned_char buffer, MagicMissile owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_MagicMissile(SWIGTYPE_p_unsigned_char.getCPtr(buffer), MagicMissile.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_MagicMissile(SWIGTYPE_p_unsigned_char buffer, MagicMissile value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_MagicMissile(SWIGTYPE_p_unsigned_char.getCPtr(buffer), MagicMissile.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_MagicMissile(SWIGTYPE_p_unsigned_char buffer, MagicMissile owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_MagicMissile(SWIGTYPE_p_unsigned_char.getCPtr(buffer), MagicMissile.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_MagicMissile(SWIGTYPE_p_unsigned_char buffer, MagicMissile value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_MagicMissile(SWIGTYPE_p_unsigned_char.getCPtr(buffer), MagicMissile.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -409,21 +409,21 @@ public class gamenetworking {
     return ret;
   }
 
-  public static uint SerializedSizeOfValue(MagicMissile owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_4(MagicMissile.getCPtr(owner));
+  public static uint SerializedSizeOfValue(MagicMissile value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_4(MagicMissile.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Serialize_Player(SWIGTYPE_p_unsigned_char buffer, Player owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Player(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Player.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Serialize_Player(SWIGTYPE_p_unsigned_char buffer, Player value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Serialize_Player(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Player.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public static SWIGTYPE_p_unsigned_char Deserialize_Player(SWIGTYPE_p_unsigned_char buffer, Player owner) {
-    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Player(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Player.getCPtr(owner));
+  public static SWIGTYPE_p_unsigned_char Deserialize_Player(SWIGTYPE_p_unsigned_char buffer, Player value) {
+    IntPtr cPtr = gamenetworkingPINVOKE.Deserialize_Player(SWIGTYPE_p_unsigned_char.getCPtr(buffer), Player.getCPtr(value));
     SWIGTYPE_p_unsigned_char ret = (cPtr == System.IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -435,8 +435,8 @@ public class gamenetworking {
     return ret;
   }
 
-  public static uint SerializedSizeOfValue(Player owner) {
-    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_5(Player.getCPtr(owner));
+  public static uint SerializedSizeOfValue(Player value) {
+    uint ret = gamenetworkingPINVOKE.SerializedSizeOfValue__SWIG_5(Player.getCPtr(value));
     if (gamenetworkingPINVOKE.SWIGPendingException.Pending) throw gamenetworkingPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
